@@ -880,7 +880,6 @@ namespace KKM_PrivoNex_Utility
             this.miLoadFromServer.Name = "miLoadFromServer";
             this.miLoadFromServer.Size = new System.Drawing.Size(188, 22);
             this.miLoadFromServer.Text = "Загрузить с сервера";
-            this.miLoadFromServer.Visible = false;
             this.miLoadFromServer.Click += new System.EventHandler(this.MiLoadFromServer_Click);
             // 
             // SaveFileRegistration

@@ -36,7 +36,7 @@ namespace KKM_PrivoNex_Utility
 
         private string ResponseText { get; set; }
 
-        private readonly string regInfo = "http://203.0.113.10/wp-json/wp/v2/posts/7079";
+        private readonly string regInfo = Properties.Settings.Default.RegInfoUrl;
 
         private readonly string login = "admin";
         private readonly string password = "<password>";
