@@ -448,12 +448,12 @@ namespace KKM_PrivoNex_Utility
                 btnCancel.Text = "Закрыть";
 			}
 		}
-        private Dictionary<UInt16, string> FelixDataBlockToDict(byte[] blk)
+        private Dictionary<UInt16, string> FelixDataBlockToDict(byte[] blk, int start = 4)
         {
             Dictionary<UInt16, string> d = new Dictionary<ushort, string> { };
             // Each entry is a 2-byte little-endian tag, then a 2-byte little-endian length, then
             // the value. Tag 0 ends the block early.
-            int i = 4; // смещение на данные (без заголовка документа)
+            int i = start; // смещение на данные (у документа - после его заголовка, у STLV - с начала)
             while(i<blk.Length)
             {
                 UInt16 tag_num = (UInt16)(blk[i] + (blk[i + 1] << 8));
@@ -476,7 +476,7 @@ namespace KKM_PrivoNex_Utility
                         Array.Copy(blk, i, nested_tlv, 0, tag_len);
                         // Nested tags are flattened into the same dictionary, so a nested tag with
                         // the same number as an outer one replaces it.
-                        foreach (KeyValuePair<UInt16, string> nested_tag in FelixDataBlockToDict(nested_tlv))
+                        foreach (KeyValuePair<UInt16, string> nested_tag in FelixDataBlockToDict(nested_tlv, 0))
                         {
                             d[nested_tag.Key] = nested_tag.Value;
                         }
