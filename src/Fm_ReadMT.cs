@@ -71,8 +71,54 @@ namespace KKM_PrivoNex_Utility
 			BtnStartRead.Enabled = TxtDestFile.Text.Length > 0 && TxtFNNum.Text.Length > 0 && TxtRNM.Text.Length > 0;
 		}
 
+		/// <summary>
+		/// Обработчик нажатия кнопки "Старт" на вкладке записи квитанций
+		/// </summary>
 		private void BtnStartWrite_Click(object sender, System.EventArgs e)
 		{
+			byte[] data = new byte[5 + MAX_PART_LEN];
+
+			try
+			{
+				byte[] receipts = File.ReadAllBytes(TxtConfirmFile.Text);
+
+				pb.Value = 0;
+				pb.Minimum = 0;
+				pb.Maximum = (receipts.Length + MAX_PART_LEN - 1) / MAX_PART_LEN;
+				pb.Step = 1;
+
+				// Квитанции передаются в ФН частями не длиннее MAX_PART_LEN байт
+				for (int offset = 0; offset < receipts.Length; offset += MAX_PART_LEN)
+				{
+					LblProgress.Text = String.Format("Запись квитанций: {0} из {1} байт", offset, receipts.Length);
+
+					int l = receipts.Length - offset < MAX_PART_LEN ? receipts.Length - offset : MAX_PART_LEN;
+
+					data[0] = 0xd7;
+					data[1] = (byte)(offset & 0xFF);
+					data[2] = (byte)((offset >> 8));
+					data[3] = (byte)(l & 0xFF);
+					data[4] = (byte)((l >> 8) & 0xFF);
+					Array.Copy(receipts, offset, data, 5, l);
+
+					Program.SendCommand((byte)(5 + l), 31, 0, data, Properties.Settings.Default.Timeout, 1);
+
+					if (Program.pr_Error || Program.ReadData[0] != 0)
+					{
+						LblProgress.Text = Program.FNErrorString(Program.ReadData[0]);
+						return;
+					}
+
+					pb.PerformStep();
+					Application.DoEvents();
+				}
+
+				LblProgress.Text = "Готово";
+			}
+			catch (Exception ex)
+			{
+				LblProgress.Text = ex.Message;
+			}
 		}
 
 		private void TxtConfirmFile_TextChanged(object sender, System.EventArgs e)

@@ -78,33 +78,61 @@ namespace KKM_PrivoNex_Utility.Tests
     {
         public static readonly List<string> Messages = new List<string>();
         public static string FileName;
+        /// <summary>
+        /// Что делать с другой модальной формой
+        /// </summary>
+        public static Action<Form> OnForm;
+        private static readonly HashSet<Form> s_answered = new HashSet<Form>();
+
+        static Ui()
+        {
+            // диалог выбора файла в Mono открывается в папке рабочего стола и без неё не работает
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
+        }
 
         public static void Run(Action act)
         {
             Messages.Clear();
+            s_answered.Clear();
             using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
             {
                 timer.Tick += (s, e) => Answer();
                 timer.Start();
-                act();
-                Application.DoEvents();
+                try
+                {
+                    act();
+                    Application.DoEvents();
+                }
+                finally
+                {
+                    OnForm = null;
+                }
             }
         }
 
         private static void Answer()
         {
+            // закрытое окно может быть показано снова (диалог файла в Mono - одна и та же форма)
+            s_answered.RemoveWhere(f => !f.Visible);
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
             {
+                if (!f.Visible || !s_answered.Add(f))
+                    continue;
+                // ответ - после выхода из таймера: окно может открыть ещё одно модальное окно
                 if (f.GetType().Name == "MessageBoxForm")
                 {
                     Messages.Add(Field<string>(f, "msgbox_text"));
-                    Field<Button[]>(f, "buttons").First(b => b != null).PerformClick();
+                    f.BeginInvoke((Action)Field<Button[]>(f, "buttons").First(b => b != null).PerformClick);
                 }
                 else if (f.GetType().Name == "DialogForm" && Field<CommonDialog>(f, "owner") is FileDialog fd)
                 {
                     Field<ComboBox>(fd, "fileNameComboBox").Text = FileName;
-                    Field<Button>(fd, "openSaveButton").PerformClick();
+                    f.BeginInvoke((Action)Field<Button>(fd, "openSaveButton").PerformClick);
                 }
+                else if (f.Modal && OnForm != null)
+                    f.BeginInvoke((Action)(() => OnForm(f)));
+                else
+                    s_answered.Remove(f);
             }
         }
 
