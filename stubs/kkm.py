@@ -14,7 +14,7 @@ status (0 in a request, the register's error code in an answer), data, XOR of al
   offset in the buffer, the rest the bytes to put there).
 - command 31, storage pass-through: the answer's data is the storage's answer, its result code first.
   The storage's documents and marked-goods notices come from DATA_FILE (JSON, see kkm.json);
-  receipts written to the storage are appended to RECEIPTS_FILE as hex lines.
+  the receipts written to the storage are kept in RECEIPTS_FILE, one hex line each.
 """
 import json
 import os

@@ -13,9 +13,7 @@ namespace KKM_PrivoNex_Utility.Tests
         {
             Program.TextBuf = "";
             Program.SN_BYTE_RESULT = Program.PP_BYTE_RESULT1 = Program.PP_BYTE_RESULT2 = Program.PP_BYTE_RESULT3 = Program.PP_BYTE_RESULT4 = 0;
-            var fm = new Fm_FiskalReg();
-            Ui.Run(fm.Show);
-            return fm;
+            return Ui.Show<Fm_FiskalReg>();
         }
 
         private static TextBox Box(Form fm, string name) => Ui.Field<TextBox>(fm, name);
@@ -111,9 +109,8 @@ namespace KKM_PrivoNex_Utility.Tests
         {
             Program.SN_BYTE_RESULT = 0x06;
             Program.TextBuf = "было";
-            using (var nt = new Fm_NlgTypes())
+            using (var nt = Ui.Show<Fm_NlgTypes>())
             {
-                Ui.Run(nt.Show);
                 Assert.Equal(new[] { false, true, true, false, false, false }, nt.Controls.OfType<CheckBox>().Select(c => c.Checked));
                 nt.Controls.OfType<CheckBox>().First().Checked = true;
                 ((Button)nt.CancelButton).PerformClick();
@@ -126,9 +123,8 @@ namespace KKM_PrivoNex_Utility.Tests
         public void ReregistrationReasonsAreStoredAsMaskAndShownAgain()
         {
             Program.PP_BYTE_RESULT1 = Program.PP_BYTE_RESULT2 = Program.PP_BYTE_RESULT3 = Program.PP_BYTE_RESULT4 = 0;
-            using (var rr = new Fm_ReregReasons())
+            using (var rr = Ui.Show<Fm_ReregReasons>())
             {
-                Ui.Run(rr.Show);
                 DataGridView dg = Ui.Field<DataGridView>(rr, "dg");
                 Ui.Run(Ui.Field<Button>(rr, "bt_AccessPointOK").PerformClick);
                 Assert.Equal(new[] { "Не указано ни одной причины перерегистрации" }, Ui.Messages);
@@ -140,9 +136,8 @@ namespace KKM_PrivoNex_Utility.Tests
                 Assert.Equal(new[] { "Выполнено." }, Ui.Messages);
             }
             Assert.Equal(new[] { 0x02, 0, 0x20, 0x80 }, new[] { Program.PP_BYTE_RESULT1, Program.PP_BYTE_RESULT2, Program.PP_BYTE_RESULT3, Program.PP_BYTE_RESULT4 });
-            using (var rr = new Fm_ReregReasons())
+            using (var rr = Ui.Show<Fm_ReregReasons>())
             {
-                Ui.Run(rr.Show);
                 var ticked = Ui.Field<DataGridView>(rr, "dg").Rows.Cast<DataGridViewRow>()
                     .Where(r => Convert.ToBoolean(r.Cells[0].Value)).Select(r => (string)r.Cells[1].Value);
                 Assert.Equal(new[] { "1", "21", "31" }, ticked);

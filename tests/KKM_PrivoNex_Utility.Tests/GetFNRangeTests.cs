@@ -11,21 +11,11 @@ namespace KKM_PrivoNex_Utility.Tests
     public class GetFNRangeTests
     {
         /// <summary>
-        /// Форма выгрузки, открытая при работающей заглушке ККМ
-        /// </summary>
-        private static Fm_GetFNRange Open()
-        {
-            var fm = new Fm_GetFNRange();
-            Ui.Run(fm.Show);
-            return fm;
-        }
-
-        /// <summary>
         /// Выгрузка документов 1-3 в формате format; путь с обратной косой чертой, как в Windows
         /// </summary>
         private static string Export(Stands st, int format)
         {
-            using (Fm_GetFNRange fm = Open())
+            using (Fm_GetFNRange fm = Ui.Show<Fm_GetFNRange>())
             {
                 Ui.Field<ComboBox>(fm, "CmbFormat").SelectedIndex = format;
                 Ui.Field<ComboBox>(fm, "CmbFieldDelimiter").Text = ";";
@@ -45,7 +35,7 @@ namespace KKM_PrivoNex_Utility.Tests
             {
                 Properties.Settings.Default.SubjectRF = "Тверская область";
                 Properties.Settings.Default.LastExportFormat = 0;
-                using (Fm_GetFNRange fm = Open())
+                using (Fm_GetFNRange fm = Ui.Show<Fm_GetFNRange>())
                 {
                     Assert.Equal("1", Ui.Field<TextBox>(fm, "txtStartNumber").Text);
                     Assert.Equal("3", Ui.Field<TextBox>(fm, "txtEndNumber").Text);
@@ -91,7 +81,7 @@ namespace KKM_PrivoNex_Utility.Tests
 
                 Assert.Equal("Москва", Properties.Settings.Default.SubjectRF);
                 Assert.Equal(1, Properties.Settings.Default.LastExportFormat);
-                using (Fm_GetFNRange fm = Open())
+                using (Fm_GetFNRange fm = Ui.Show<Fm_GetFNRange>())
                     Assert.Equal(1, Ui.Field<ComboBox>(fm, "CmbFormat").SelectedIndex);
             }
         }
@@ -115,7 +105,7 @@ namespace KKM_PrivoNex_Utility.Tests
         public void PortFailureEndsInTheStatusLine()
         {
             Properties.Settings.Default.PortName = "/tmp/kkm-no-such-port";
-            using (Fm_GetFNRange fm = Open())
+            using (Fm_GetFNRange fm = Ui.Show<Fm_GetFNRange>())
             {
                 Assert.StartsWith("Не удалось открыть порт", Ui.Field<ToolStripStatusLabel>(fm, "tslProgress").Text);
                 Assert.False(Ui.Field<Button>(fm, "btnOK").Enabled);

@@ -8,13 +8,6 @@ namespace KKM_PrivoNex_Utility.Tests
 {
     public class ModemProgTests
     {
-        private static Fm_ModemProg Open()
-        {
-            var fm = new Fm_ModemProg();
-            Ui.Run(fm.Show);
-            return fm;
-        }
-
         private static TextBox Box(Form fm, string name) => Ui.Field<TextBox>(fm, name);
 
         /// <summary>
@@ -32,7 +25,7 @@ namespace KKM_PrivoNex_Utility.Tests
         {
             using (new Stands())
             {
-                using (Fm_ModemProg fm = Open())
+                using (Fm_ModemProg fm = Ui.Show<Fm_ModemProg>())
                 {
                     Box(fm, "ed_ModemIP").Text = "192.168.0.15";
                     Box(fm, "ed_Mask").Text = "255.255.255.0";
@@ -53,7 +46,7 @@ namespace KKM_PrivoNex_Utility.Tests
                     Box(fm, "ed_WiFiPas").Text = "secret-12";
                     Assert.Equal(new[] { "Настройки Wi-Fi записаны" }, Click(fm, "tabWiFi", "bt_WiFiSet"));
                 }
-                using (Fm_ModemProg fm = Open())
+                using (Fm_ModemProg fm = Ui.Show<Fm_ModemProg>())
                 {
                     Assert.Empty(Click(fm, "tabEth", "bt_Read_Ethernet_Settings"));
                     Assert.Equal(new[] { "192.168.0.15", "255.255.255.0", "192.168.0.1" }, new[] { "ed_ModemIP", "ed_Mask", "ed_Shluz" }.Select(n => Box(fm, n).Text));
@@ -75,7 +68,7 @@ namespace KKM_PrivoNex_Utility.Tests
         {
             using (new Stands())
             {
-                using (Fm_ModemProg fm = Open())
+                using (Fm_ModemProg fm = Ui.Show<Fm_ModemProg>())
                 {
                     Ui.Field<ComboBox>(fm, "cb_OFD").Text = "ООО Тестовый ОФД";
                     Box(fm, "ed_OFD_INN").Text = "7704211201";
@@ -88,7 +81,7 @@ namespace KKM_PrivoNex_Utility.Tests
                     Assert.Equal(new[] { "Настройки сервера ОФД записаны", "Наименование и ИНН ОФД записаны", "Адрес электронной почты записан" },
                         Click(fm, "tabOFD", "bt_OFDSet"));
                 }
-                using (Fm_ModemProg fm = Open())
+                using (Fm_ModemProg fm = Ui.Show<Fm_ModemProg>())
                 {
                     Assert.Empty(Click(fm, "tabOFD", "bt_ReadSettings"));
                     Assert.Equal("ООО Тестовый ОФД", Ui.Field<ComboBox>(fm, "cb_OFD").Text);
@@ -103,7 +96,7 @@ namespace KKM_PrivoNex_Utility.Tests
         {
             string dir = Path.Combine(Path.GetTempPath(), "kkm-ofd-" + Guid.NewGuid());
             Directory.CreateDirectory(dir);
-            using (Fm_ModemProg fm = Open())
+            using (Fm_ModemProg fm = Ui.Show<Fm_ModemProg>())
             {
                 // список по умолчанию копируется к программе при сборке
                 ComboBox cb = Ui.Field<ComboBox>(fm, "cb_OFD");
@@ -142,7 +135,7 @@ namespace KKM_PrivoNex_Utility.Tests
         [Fact]
         public void ContextMenuCutsCopiesAndPastes()
         {
-            using (Fm_ModemProg fm = Open())
+            using (Fm_ModemProg fm = Ui.Show<Fm_ModemProg>())
             {
                 ContextMenuStrip menu = Box(fm, "ed_ModemIP").ContextMenuStrip;
                 Box(fm, "ed_ModemIP").Text = "10.0.0.7";

@@ -9,13 +9,6 @@ namespace KKM_PrivoNex_Utility.Tests
 {
     public class ReadMTTests
     {
-        private static Fm_ReadMT Open()
-        {
-            var fm = new Fm_ReadMT();
-            Ui.Run(fm.Show);
-            return fm;
-        }
-
         private static void Registered()
         {
             string[] six = new string[6];
@@ -30,7 +23,7 @@ namespace KKM_PrivoNex_Utility.Tests
                 Registered();
                 string report = Path.Combine(st.Dir, "mt.bin");
                 Properties.Settings.Default.LastMTReportName = report;
-                using (Fm_ReadMT fm = Open())
+                using (Fm_ReadMT fm = Ui.Show<Fm_ReadMT>())
                 {
                     Assert.Equal("9999078900012345", Ui.Field<TextBox>(fm, "TxtFNNum").Text);
                     Assert.Equal("0000000001012345", Ui.Field<TextBox>(fm, "TxtRNM").Text);
@@ -77,7 +70,7 @@ namespace KKM_PrivoNex_Utility.Tests
                 byte[] receipts = Enumerable.Range(0, 150).Select(i => (byte)i).ToArray();
                 string path = Path.Combine(st.Dir, "receipts.bin");
                 File.WriteAllBytes(path, receipts);
-                using (Fm_ReadMT fm = Open())
+                using (Fm_ReadMT fm = Ui.Show<Fm_ReadMT>())
                 {
                     Ui.Field<TabControl>(fm, "tc").SelectedIndex = 1;
                     Ui.Field<TextBox>(fm, "TxtConfirmFile").Text = path;

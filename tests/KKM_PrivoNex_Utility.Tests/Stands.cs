@@ -136,6 +136,16 @@ namespace KKM_PrivoNex_Utility.Tests
             }
         }
 
+        /// <summary>
+        /// Открывает форму, как её открывает программа (события Load и Shown)
+        /// </summary>
+        public static T Show<T>() where T : Form, new()
+        {
+            var fm = new T();
+            Run(fm.Show);
+            return fm;
+        }
+
         public static T Field<T>(object o, string name)
         {
             for (Type t = o.GetType(); t != null; t = t.BaseType)

@@ -11,9 +11,8 @@ namespace KKM_PrivoNex_Utility.Tests
         public void MainWindowOpensEachScreen()
         {
             using (new Stands())
-            using (var main = new Fm_Main())
+            using (var main = Ui.Show<Fm_Main>())
             {
-                Ui.Run(main.Show);
                 var opened = new List<string>();
                 foreach (Button bt in main.Controls.OfType<Button>())
                 {
