@@ -30,9 +30,8 @@ PART = 120                      # data bytes in one archive packet
 OK, NO_DATA, BAD_PARAMS, UNKNOWN = 0x00, 0x08, 0x09, 0x01
 
 
-def vln(value, size=None):
-    out = value.to_bytes(max(1, (value.bit_length() + 7) // 8), "little")
-    return out if size is None else out.ljust(size, b"\0")
+def vln(value):
+    return value.to_bytes(max(1, (value.bit_length() + 7) // 8), "little")
 
 
 def tlv(tags):
