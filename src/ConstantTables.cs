@@ -274,11 +274,12 @@ namespace KKM_PrivoNex_Utility
             }
 
             dt.Rows.Clear();
-            for (int i = 1; i < DataArray.Count; i++) // DataArray[0] - заголовки столбцов
+            for (int i = bHasColumnHeaders ? 1 : 0; i < DataArray.Count; i++) // при заголовках DataArray[0] - заголовки столбцов
             {
                 if ((DataArray[i] as ArrayList).Count >= 6)
                 {
                     row = dt.NewRow();
+                    row[0] = dt.Rows.Count + 1; // номер строки, если в файле нет столбца "№"
                     for (int j = 1; j < dt.Columns.Count; j++)
                         row[j] = "0";
                     foreach (int key in colsindex.Keys)
@@ -315,6 +316,11 @@ namespace KKM_PrivoNex_Utility
                         row[7] = 0;
                         row[8] = 0;
                         dt.Rows.Add(row);
+                    }
+                    catch (ConstraintException)
+                    {
+                        // строка с повторяющимся номером пропускается
+                        MessageBox.Show(Application.OpenForms[0], "Строка " + (i + 1) + " пропущена: № " + row[0] + " уже есть в таблице", "Внимание", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     }
                 }
             }
@@ -366,6 +372,11 @@ namespace KKM_PrivoNex_Utility
                     {
                         m_CalcItemsTable.Dispose();
                         m_CalcItemsTable = null;
+                    }
+                    if (m_CalcMeasuresTable != null)
+                    {
+                        m_CalcMeasuresTable.Dispose();
+                        m_CalcMeasuresTable = null;
                     }
                     if (m_KCTable != null)
                     {

@@ -174,7 +174,8 @@ namespace KKM_PrivoNex_Utility
             // TabIndex 66, 72 and 74 are the last lines of the user-name, address and place
             // blocks. Auto-advance stops there so a full last line does not jump to the next
             // block.
-            if ((sender as TextBox).Text.Length == (sender as TextBox).MaxLength)
+            // Only a line being typed in moves on; lines filled by paste or load do not.
+            if ((sender as TextBox).Text.Length == (sender as TextBox).MaxLength && (sender as TextBox).Focused)
                 if ((sender as TextBox).TabIndex != 66 && (sender as TextBox).TabIndex != 72 && (sender as TextBox).TabIndex != 74)
                     SendKeys.Send("{TAB}");
         }
@@ -660,7 +661,10 @@ namespace KKM_PrivoNex_Utility
                         _ = MessageBox.Show(this, ex.Message, "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return;
                     }
-                    myStream.Close();
+                    finally
+                    {
+                        myStream.Close();
+                    }
                 }
             }
         }
@@ -685,7 +689,8 @@ namespace KKM_PrivoNex_Utility
         //  Меню «Копировать» \ «Вырезать»\ «Вставить»
         private void Cut_Click(object sender, EventArgs e)
         {
-            Clipboard.SetText(this.ActiveControl.Text);
+            // The clipboard takes no empty text; an empty box leaves it as it is.
+            if (this.ActiveControl.Text.Length > 0) Clipboard.SetText(this.ActiveControl.Text);
             this.ActiveControl.Text = string.Empty;
         }
 
@@ -701,7 +706,7 @@ namespace KKM_PrivoNex_Utility
 
         private void Copy_Click(object sender, EventArgs e)
         {
-            Clipboard.SetText(this.ActiveControl.Text);
+            if (this.ActiveControl.Text.Length > 0) Clipboard.SetText(this.ActiveControl.Text);
         }
 
         //  Структура для OFD_List_Default 

@@ -35,10 +35,10 @@ namespace KKM_PrivoNex_Utility
 		private void TxtStartNumber_TextChanged(object sender, EventArgs e)
 		{
 			SetOKEnabled();
-            // Any change to either number replaces the whole path with a bare file name, which
-            // drops a folder chosen earlier. BtnOK_Click rebuilds the name again anyway, keeping
-            // only the folder part.
-            txtSavePath.Text = string.Format("Arc_{0}_{1}_{2}.{3}", m_FNnumber, txtStartNumber.Text, txtEndNumber.Text, exts[CmbFormat.SelectedIndex]);
+            // Any change to either number rebuilds the file name and keeps the folder chosen
+            // earlier, up to the last backslash, as BtnOK_Click does.
+            int i = txtSavePath.Text.LastIndexOf('\\');
+            txtSavePath.Text = (i < 0 ? "" : txtSavePath.Text.Substring(0, i + 1)) + string.Format("Arc_{0}_{1}_{2}.{3}", m_FNnumber, txtStartNumber.Text, txtEndNumber.Text, exts[CmbFormat.SelectedIndex]);
 		}
 		void Number_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
@@ -104,7 +104,7 @@ namespace KKM_PrivoNex_Utility
                 return;
             }
             if (Program.pr_Error) return;
-            if (Program.ReadData.Length >= 30)
+            if (Program.ReadData.Length >= 31)
             {
                 m_FNnumber = "";
                 // Bytes 11 to 26 of the reply hold the storage serial as 16 single-byte
@@ -212,7 +212,7 @@ namespace KKM_PrivoNex_Utility
             {
                 { 9999, NumOfCitizens },
                 { 9998, LarekCount },
-                { 9997, SubjectRF.Replace(sd, sd2) }
+                { 9997, sd.Length > 0 ? SubjectRF.Replace(sd, sd2) : SubjectRF }
             };
             using (FileStream fs = new FileStream(txtSavePath.Text, FileMode.Create))
             {
@@ -225,7 +225,7 @@ namespace KKM_PrivoNex_Utility
                         // overwrite earlier ones.
                         foreach(KeyValuePair<UInt16, string> val in FelixDataBlockToDict(docs[i]))
                         {
-                            defValues[val.Key] = val.Value.Replace(sd, sd2).TrimEnd(null);
+                            defValues[val.Key] = (sd.Length > 0 ? val.Value.Replace(sd, sd2) : val.Value).TrimEnd(null);
                         }
                         // The header is written once, before the first body line, after the first
                         // document's tags are merged, so its placeholders can take values from
@@ -267,8 +267,9 @@ namespace KKM_PrivoNex_Utility
         private void SaveSettings()
         {
             Properties.Settings.Default.SubjectRF = TxtPunkt.Text;
-            Properties.Settings.Default.NumOfCitizens = Convert.ToUInt64(TxtNumOfCitizens.Text);
-            Properties.Settings.Default.NumOfPOS = Convert.ToUInt64(TxtLarekCount.Text);
+            // A box that is empty or holds no number keeps the saved value.
+            if (UInt64.TryParse(TxtNumOfCitizens.Text, out ulong citizens)) Properties.Settings.Default.NumOfCitizens = citizens;
+            if (UInt64.TryParse(TxtLarekCount.Text, out ulong pos)) Properties.Settings.Default.NumOfPOS = pos;
             Properties.Settings.Default.FieldDelimiter = CmbFieldDelimiter.Text;
             Properties.Settings.Default.DecimalSeparator = CmbFractionDelimiter.Text;
             Properties.Settings.Default.StringDelimiter = CmbStringDelimiter.Text;

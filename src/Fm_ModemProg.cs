@@ -201,8 +201,9 @@ namespace KKM_PrivoNex_Utility
             {
                 //Read Command:
                 Enabled = false;
-                Program.SendCommand(0x00, 0x14, 0x00, null, Properties.Settings.Default.Timeout, 79);
-                if (!Program.pr_Error && Program.ReadData.Length >= 79)
+                // The password lies at 79..102 of the block, so the whole 103 bytes are needed.
+                Program.SendCommand(0x00, 0x14, 0x00, null, Properties.Settings.Default.Timeout, 103);
+                if (!Program.pr_Error && Program.ReadData.Length >= 103)
                 {
                     ed_NetWork.Text = Encoding.GetEncoding(866).GetString(Program.ReadData, 7, 24).Replace("\0", "").Trim();      //Имя сети
                     ed_WiFiPas.Text = Encoding.GetEncoding(866).GetString(Program.ReadData, 79, 24).Replace("\0", "").Trim();      //Пароль
@@ -328,16 +329,19 @@ namespace KKM_PrivoNex_Utility
                         try
                         {
                             // The '#' is added back so the saved file loads again as a record
-                            // header. Only the entry at cbIndex takes the edited values; the
-                            // others are written as loaded.
-                            OFD[cbIndex].ofd_name = '#' + cb_OFD.Text.Trim();
-                            OFD[cbIndex].ofd_inn = ed_OFD_INN.Text.Trim();
-                            OFD[cbIndex].ofd_ip = ed_EServerIP.Text.Trim();
-                            OFD[cbIndex].ofd_port = ed_OFDPort.Text.Trim();
-                            OFD[cbIndex].ofd_url = ed_URL_OFD.Text.Trim();
-                            OFD[cbIndex].ofd_url_test = ed_TestURL.Text.Trim();
-                            OFD[cbIndex].ofd_email = ed_Login.Text.Trim();
-                            OFD[cbIndex].fns_url = ed_URL_FNS.Text.Trim();
+                            // header. Only the entry at cbIndex, if one is chosen, takes the
+                            // edited values; the others are written as loaded.
+                            if (cbIndex >= 0)
+                            {
+                                OFD[cbIndex].ofd_name = '#' + cb_OFD.Text.Trim();
+                                OFD[cbIndex].ofd_inn = ed_OFD_INN.Text.Trim();
+                                OFD[cbIndex].ofd_ip = ed_EServerIP.Text.Trim();
+                                OFD[cbIndex].ofd_port = ed_OFDPort.Text.Trim();
+                                OFD[cbIndex].ofd_url = ed_URL_OFD.Text.Trim();
+                                OFD[cbIndex].ofd_url_test = ed_TestURL.Text.Trim();
+                                OFD[cbIndex].ofd_email = ed_Login.Text.Trim();
+                                OFD[cbIndex].fns_url = ed_URL_FNS.Text.Trim();
+                            }
                             for (int i = 0; i < OFD.Count(); i++)
                             {
                                 sw.WriteLine(OFD[i].ofd_name);
@@ -390,6 +394,7 @@ namespace KKM_PrivoNex_Utility
 
                 OFD = new OFDlist[ofdIndex.Count];
                 cb_OFD.Items.Clear();
+                cbIndex = -1;
 
                 for (i = 0; i < ofdIndex.Count; i++)
                 {

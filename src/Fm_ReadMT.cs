@@ -159,9 +159,9 @@ namespace KKM_PrivoNex_Utility
 					LblProgress.Text = Program.FNErrorString(Program.ReadData[0]);
 					return;
 				}
-				else if (Program.ReadData.Length < 5)
+				else if (Program.ReadData.Length < 6)
 				{
-					LblProgress.Text = String.Format("Неполный ответ от ККМ ({0} из 5 байт)", Program.ReadData.Length);
+					LblProgress.Text = String.Format("Неполный ответ от ККМ ({0} из 6 байт)", Program.ReadData.Length);
 					return;
 				}
 
@@ -175,7 +175,9 @@ namespace KKM_PrivoNex_Utility
 					LblProgress.Text = Program.FNErrorString(Program.ReadData[0]);
 					return;
 				}
-				else if ((data[39] & (byte)2) != 0)
+				// Byte 39 of the answer is the register's work mode, and bit 1 of it is the
+				// autonomous mode. An answer without it means no registration to read it from.
+				else if (Program.ReadData.Length < 40 || (Program.ReadData[39] & (byte)2) == 0)
 				{
 					LblProgress.Text = "ККМ не находится в автономном режиме";
 					return;
@@ -303,9 +305,11 @@ namespace KKM_PrivoNex_Utility
 								LblProgress.Text = Program.FNErrorString(Program.ReadData[0]);
 								break;
 							}
-							else if (Program.ReadData.Length < 7)
+							else if (Program.ReadData.Length < Math.Min(l, 7))
 							{
-								LblProgress.Text = String.Format("Неполный ответ от ККМ ({0} из 7 байт)", Program.ReadData.Length);
+								// Only the last part of a document may be shorter than 7 bytes,
+								// and then no shorter than requested.
+								LblProgress.Text = String.Format("Неполный ответ от ККМ ({0} из {1} байт)", Program.ReadData.Length, Math.Min(l, 7));
 								break;
 							}
 							else
@@ -328,6 +332,9 @@ namespace KKM_PrivoNex_Utility
 							}
 						}
 
+						// A notice not read in full keeps size 0 and is not deleted below.
+						if (len > 0) sizes[fd - fd_no] = 0;
+
 						pb.PerformStep();
 						// The read runs on the UI thread; DoEvents lets the label and progress bar
 						// repaint between documents.
@@ -345,11 +352,11 @@ namespace KKM_PrivoNex_Utility
 					LblProgress.Text = "Удаление уведомлений...";
 
 					// Notices are deleted only after the file is closed with its final CRC, so
-					// storage is cleared only once the data is on disk. This loop runs over the
-					// whole range even if reading stopped early, in which case unread entries in
-					// sizes stay 0.
+					// storage is cleared only once the data is on disk. Notices that were not read
+					// in full, when reading stopped early, have size 0 and stay in the storage.
 					for (uint fd = fd_no; fd < fin_fd; fd++)
 					{
+						if (sizes[fd - fd_no] == 0) continue;
 						data[0] = 0xd6;
 						data[1] = 1;
 						data[2] = (byte)(fd & 0xFF);

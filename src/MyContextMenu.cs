@@ -29,13 +29,13 @@ namespace KKM_PrivoNex_Utility
 
         private void Cut_Click(object sender, EventArgs e)
         {
-            Clipboard.SetText(m_form.ActiveControl.Text);
+            if (m_form.ActiveControl.Text.Length > 0) Clipboard.SetText(m_form.ActiveControl.Text);
             m_form.ActiveControl.Text = string.Empty;
         }
 
         private void Copy_Click(object sender, EventArgs e)
         {
-            Clipboard.SetText(m_form.ActiveControl.Text);
+            if (m_form.ActiveControl.Text.Length > 0) Clipboard.SetText(m_form.ActiveControl.Text);
         }
 
         private void Past_Click(object sender, EventArgs e)

@@ -38,8 +38,8 @@ namespace KKM_PrivoNex_Utility
 
         private readonly string regInfo = Properties.Settings.Default.RegInfoUrl;
 
-        private readonly string login = "admin";
-        private readonly string password = "<password>";
+        private readonly string login = Properties.Settings.Default.RegLogin;
+        private readonly string password = Properties.Settings.Default.RegPassword;
 
         public ServerRequests(IWin32Window pOwner)
         {
@@ -79,15 +79,17 @@ namespace KKM_PrivoNex_Utility
 
         public void Autorization()
         {
-            var myWebClient = new System.Net.WebClient()
+            using (var myWebClient = new System.Net.WebClient()
             {
                 Credentials = new System.Net.NetworkCredential(login, password),
                 Headers =
                 {
                     [System.Net.HttpRequestHeader.Authorization] = "Basic " + Convert.ToBase64String(System.Text.Encoding.ASCII.GetBytes(login + ":" + password))
                 }
-            };
-            var responseString = myWebClient.DownloadString(regInfo);
+            })
+            {
+                var responseString = myWebClient.DownloadString(regInfo);
+            }
         }
 
     }

@@ -129,13 +129,11 @@ namespace KKM_PrivoNex_Utility
                         res/=10;
                         n--;
                     }
-                    // The "#" format prints nothing for a zero value, so a zero with no decimals
-                    // shows as an empty string.
                     if(decpos==0)
                     {
                         // Formatting uses the invariant culture, so '.' is always the separator
                         // that gets replaced by m_decsep.
-                        return string.Format(CultureInfo.InvariantCulture,"{0:#}",res).Replace('.',m_decsep);
+                        return string.Format(CultureInfo.InvariantCulture,"{0:0}",res).Replace('.',m_decsep);
                     } else {
                         return string.Format(CultureInfo.InvariantCulture,"{0:0."+(new String('0',decpos))+"}",res).Replace('.',m_decsep);
                     }

@@ -51,7 +51,7 @@ namespace KKM_PrivoNex_Utility
             if (phone.Length > 0 && phone[0] == '+')
                 return @"+" + Regex.Replace(phone, @"[^0-9]+", "");
             if (phone.Length > 1 && phone[1] == '+')
-                return phone.Substring(1);
+                return phone.Substring(1).ValidateUponEditing();
             return Regex.Replace(phone, @"[^0-9]+", "");
         }
     }

@@ -69,8 +69,8 @@ namespace KKM_PrivoNex_Utility
                         case CellType.Boolean:
                             (lst[rownum] as ArrayList).Add(sheet.GetRow(rownum).GetCell(i).BooleanCellValue ? "1" : "0");
                             break;
-                        default:
-                            (lst[rownum] as ArrayList).Add(sheet.GetRow(rownum).GetCell(i).BooleanCellValue ? "1" : "0");
+                        default: // ошибка в ячейке
+                            (lst[rownum] as ArrayList).Add("");
                             break;
                     }
                 }
@@ -130,8 +130,8 @@ namespace KKM_PrivoNex_Utility
                         case CellType.Boolean:
                             (arr[rownum] as ArrayList).Add(sheet.GetRow(rownum).GetCell(i).BooleanCellValue ? "1" : "0");
                             break;
-                        default:
-                            (arr[rownum] as ArrayList).Add(sheet.GetRow(rownum).GetCell(i).BooleanCellValue ? "1" : "0");
+                        default: // ошибка в ячейке
+                            (arr[rownum] as ArrayList).Add("");
                             break;
                     }
                 }

@@ -28,6 +28,8 @@ REG_BUFFERS = {0: 48, 1: 9, 2: 48, 3: 48, 4: 48, 5: 48, 6: 48, 7: 48, 8: 48}
 SETTINGS_BLOCKS = {0: 96, 1: 72, 2: 142, 3: 48, 4: 96, 5: 34, 6: 34}
 PART = 120                      # data bytes in one archive packet
 OK, NO_DATA, BAD_PARAMS, UNKNOWN = 0x00, 0x08, 0x09, 0x01
+# bits 0-5 of the work mode in a registration: encryption, autonomous, automatic, services, forms, internet
+MODE_TAGS = (1056, 1002, 1001, 1109, 1110, 1108)
 
 
 def vln(value):
@@ -64,6 +66,7 @@ class Register:
         self.blocks = {n: bytearray(size) for n, size in SETTINGS_BLOCKS.items()}
         self.serial = data["serial"].encode("ascii")[:16].ljust(16, b"0")
         self.documents = {d["number"]: (d["type"], d.get("flags", 0), tlv(d["tags"])) for d in data["documents"]}
+        self.tags = {d["number"]: {t[0]: t[2] for t in d["tags"]} for d in data["documents"]}
         self.notices = {}
         for n in data["notices"]:
             body = tlv(n["tags"])
@@ -114,30 +117,39 @@ class Register:
             return bytes([OK, phase, 0, 0, 0, 0]) + clock + self.serial + struct.pack("<I", self.last_number())
         if code == 0x32:                                    # last document, registrations
             return bytes([OK]) + struct.pack("<I", self.last_number()) + bytes([len(self.registrations())])
-        if code == 0x43:                                    # registration report by its index
+        if code == 0x43:                                    # registration by its index
             regs = self.registrations()
             if len(req) < 2 or not 1 <= req[1] <= len(regs):
                 return bytes([NO_DATA])
-            return bytes([OK]) + self.documents[regs[req[1] - 1]][2]
-        if code == 0xd3:                                    # notices: first number, count
+            # time (5), INN (12), registration number (20), taxation systems, work mode
+            tags = self.tags[regs[req[1] - 1]]
+            t = time.localtime(tags.get(1012, 0))
+            mode = sum(1 << bit for bit, tag in enumerate(MODE_TAGS) if tags.get(tag))
+            return (bytes([OK, t.tm_year % 100, t.tm_mon, t.tm_mday, t.tm_hour, t.tm_min])
+                    + tags.get(1018, "").encode("ascii")[:12].ljust(12) + tags.get(1037, "").encode("ascii")[:20].ljust(20)
+                    + bytes([tags.get(1062, 0), mode]))
+        if code == 0xd3:                                    # notices: first number, count of the numbers from it
             first = min(self.notices, default=0)
+            count = max(self.notices) - first + 1 if self.notices else 0
             size = sum(len(n) for n in self.notices.values())
-            return bytes([OK]) + struct.pack("<HIHI", size, first, len(self.notices), 0)
-        if code == 0xd4:                                    # first (0) or next (1) notice
-            numbers = sorted(self.notices)
+            return bytes([OK]) + struct.pack("<HIHI", size, first, count, 0)
+        if code == 0xd4:                                    # first (0) or next (1) notice by number
             if len(req) < 2:
                 return bytes([BAD_PARAMS])
-            self.notice_cursor = 0 if req[1] == 0 else (self.notice_cursor or 0) + 1
-            if self.notice_cursor >= len(numbers):
+            if req[1] == 0:
+                self.notice_cursor = min(self.notices, default=None)
+            elif self.notice_cursor is not None:
+                self.notice_cursor += 1
+            if self.notice_cursor not in self.notices:
                 self.notice_cursor = None
                 return bytes([NO_DATA])
-            number = numbers[self.notice_cursor]
+            number = self.notice_cursor
             return bytes([OK]) + struct.pack("<HI", len(self.notices[number]), number)
         if code == 0xd5:                                    # part of the current notice
             if self.notice_cursor is None or len(req) < 5:
                 return bytes([NO_DATA])
             offset, length = struct.unpack("<HH", req[1:5])
-            notice = self.notices[sorted(self.notices)[self.notice_cursor]]
+            notice = self.notices[self.notice_cursor]
             return notice[offset:offset + length]
         if code == 0xd6:                                    # delete a notice that was read
             if len(req) < 8:

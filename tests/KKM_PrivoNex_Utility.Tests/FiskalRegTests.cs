@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
+using Newtonsoft.Json.Linq;
 using Xunit;
 
 namespace KKM_PrivoNex_Utility.Tests
@@ -192,6 +193,12 @@ namespace KKM_PrivoNex_Utility.Tests
                 Assert.Equal(text.Substring(24, 24), Box(fm, "ed_Adress2").Text);
                 Assert.Equal(text.Substring(48), Box(fm, "ed_Adress3").Text);
                 Assert.Equal("", Box(fm, "ed_Adress4").Text);
+
+                // пустая строка: вырезание и копирование оставляют буфер обмена как есть
+                fm.ActiveControl = Box(fm, "ed_Adress4");
+                Ui.Field<ToolStripMenuItem>(fm, "Cut").PerformClick();
+                Ui.Field<ToolStripMenuItem>(fm, "Copy").PerformClick();
+                Assert.Equal(text, Clipboard.GetText());
             }
         }
 
@@ -202,6 +209,10 @@ namespace KKM_PrivoNex_Utility.Tests
             {
                 st.Start("python3", $"{Stands.Root}/stubs/regserver.py 18079 {Stands.Root}/stubs/regpost.json");
                 Properties.Settings.Default.RegInfoUrl = "http://127.0.0.1:18079/wp-json/wp/v2/posts/7079";
+                // учётные данные - из настроек, как в App.config программы
+                JObject post = JObject.Parse(File.ReadAllText(Stands.Root + "/stubs/regpost.json"));
+                Properties.Settings.Default.RegLogin = (string)post["user"];
+                Properties.Settings.Default.RegPassword = (string)post["password"];
                 using (Fm_FiskalReg fm = Open())
                 {
                     Ui.Run(() =>
@@ -223,7 +234,7 @@ namespace KKM_PrivoNex_Utility.Tests
 
                     new ServerRequests(fm).Autorization();
                 }
-                Properties.Settings.Default.RegInfoUrl = "http://127.0.0.1:18078/wp-json/wp/v2/posts/7079";
+                Properties.Settings.Default.RegPassword = "wrong";
                 using (Fm_FiskalReg fm = Open())
                 {
                     Ui.Run(() =>

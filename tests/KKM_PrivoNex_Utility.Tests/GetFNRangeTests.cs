@@ -11,20 +11,24 @@ namespace KKM_PrivoNex_Utility.Tests
     public class GetFNRangeTests
     {
         /// <summary>
-        /// Выгрузка документов 1-3 в формате format; путь с обратной косой чертой, как в Windows
+        /// Выгрузка документов 1-3 (или как их изменит edit) в формате format; путь с обратной косой
+        /// чертой, как в Windows
         /// </summary>
-        private static string Export(Stands st, int format)
+        private static string Export(Stands st, int format, Action<Fm_GetFNRange> edit = null)
         {
             using (Fm_GetFNRange fm = Ui.Show<Fm_GetFNRange>())
             {
                 Ui.Field<ComboBox>(fm, "CmbFormat").SelectedIndex = format;
                 Ui.Field<ComboBox>(fm, "CmbFieldDelimiter").Text = ";";
                 Ui.Field<ComboBox>(fm, "CmbFractionDelimiter").Text = ",";
+                Ui.Field<ComboBox>(fm, "CmbStringDelimiter").Text = "\"";
                 Ui.Field<TextBox>(fm, "TxtPunkt").Text = "Москва";
+                Ui.Field<TextBox>(fm, "TxtNumOfCitizens").Text = "0";
                 Ui.Field<TextBox>(fm, "txtSavePath").Text = st.Dir.Replace('/', '\\') + "\\archive";
+                edit?.Invoke(fm);
                 Ui.Run(Ui.Field<Button>(fm, "btnOK").PerformClick);
                 Assert.Equal("Операция завершена", Ui.Field<ToolStripStatusLabel>(fm, "tslProgress").Text);
-                return Directory.GetFiles(st.Dir, "Arc_9999078900012345_1_3.*").Single();
+                return Directory.GetFiles(st.Dir, "Arc_9999078900012345_*").Single();
             }
         }
 
@@ -57,11 +61,11 @@ namespace KKM_PrivoNex_Utility.Tests
                 // документ: тип, флаги, длина данных, затем TLV как в ФН
                 Assert.Equal(0, BitConverter.ToInt32(file, 8));
                 Assert.Equal(1, file[first]);
-                Assert.Equal(150, BitConverter.ToUInt16(file, first + 2));
-                Assert.Equal(154, BitConverter.ToInt32(file, 12));
-                Assert.Equal(3, file[first + 154]);
+                Assert.Equal(155, BitConverter.ToUInt16(file, first + 2));
+                Assert.Equal(159, BitConverter.ToInt32(file, 12));
+                Assert.Equal(3, file[first + 159]);
                 Assert.Equal(1000, BitConverter.ToUInt16(file, first + 4));
-                Assert.Equal(first + 154 + 156 + 99, file.Length);
+                Assert.Equal(first + 159 + 156 + 99, file.Length);
                 Assert.Equal(0, Properties.Settings.Default.LastExportFormat);
             }
         }
@@ -102,6 +106,26 @@ namespace KKM_PrivoNex_Utility.Tests
         }
 
         [Fact]
+        public void EditedRangeKeepsTheFolderAndEmptyBoxesDoNotStopTheExport()
+        {
+            using (var st = new Stands())
+            {
+                Properties.Settings.Default.NumOfCitizens = 5000;
+                string file = Export(st, 1, fm =>
+                {
+                    Ui.Field<TextBox>(fm, "txtStartNumber").Text = "2";
+                    Ui.Field<ComboBox>(fm, "CmbStringDelimiter").Text = "";
+                    Ui.Field<TextBox>(fm, "TxtNumOfCitizens").Text = "";
+                });
+                Assert.Equal("Arc_9999078900012345_2_3.csv", Path.GetFileName(file));
+                string[] lines = File.ReadAllLines(file, Encoding.GetEncoding(1251));
+                Assert.Equal(3, lines.Length);
+                Assert.StartsWith("Спички;Москва;[1009];;", lines[1]);
+                Assert.Equal(5000u, Properties.Settings.Default.NumOfCitizens);
+            }
+        }
+
+        [Fact]
         public void PortFailureEndsInTheStatusLine()
         {
             Properties.Settings.Default.PortName = "/tmp/kkm-no-such-port";
@@ -138,7 +162,7 @@ namespace KKM_PrivoNex_Utility.Tests
             Assert.Equal("100,00", AsString(ETagType.VLN, 0x10, 0x27));
             Assert.Equal("123,45", AsString(ETagType.FVLN, 2, 0x39, 0x30));
             Assert.Equal("12345", AsString(ETagType.FVLN, 0, 0x39, 0x30));
-            Assert.Equal("", AsString(ETagType.FVLN, 0, 0));
+            Assert.Equal("0", AsString(ETagType.FVLN, 0, 0));
             Assert.Equal("101", AsString(ETagType.Bitfield, 0x05));
             Assert.Equal(new DateTime(2025, 12, 15, 9, 0, 0, DateTimeKind.Utc).ToLocalTime().ToString("dd/MM/yyyy HH:mm:ss.fff"),
                 AsString(ETagType.UNIXTime, BitConverter.GetBytes(1765789200)));

@@ -104,6 +104,14 @@ namespace KKM_PrivoNex_Utility.Tests
                 Ui.FileName = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "OFD_List_Default.ini");
                 Ui.Run(Ui.Field<ToolStripMenuItem>(fm, "mi_Open").PerformClick);
                 Assert.Equal("ООО \"Такском\"", cb.Items[0]);
+
+                // без выбранной записи список сохраняется как загружен
+                string loaded = Path.Combine(dir, "loaded.ini");
+                string list = Ui.FileName;
+                Ui.FileName = loaded;
+                Ui.Run(Ui.Field<ToolStripMenuItem>(fm, "mi_Save").PerformClick);
+                Assert.Equal(File.ReadLines(list).Where(l => l != ""), File.ReadLines(loaded));
+
                 cb.SelectedIndex = 1;
                 Assert.Equal("7728699517", Box(fm, "ed_OFD_INN").Text);
                 Assert.Equal("7779", Box(fm, "ed_OFDPort").Text);
@@ -145,6 +153,11 @@ namespace KKM_PrivoNex_Utility.Tests
                 fm.ActiveControl = Box(fm, "ed_Shluz");
                 menu.Items[2].PerformClick();
                 Assert.Equal("10.0.0.7", Box(fm, "ed_Shluz").Text);
+                menu.Items[1].PerformClick();
+                Assert.Equal("10.0.0.7", Clipboard.GetText());
+                // пустое поле: буфер обмена не меняется
+                fm.ActiveControl = Box(fm, "ed_Mask");
+                menu.Items[0].PerformClick();
                 menu.Items[1].PerformClick();
                 Assert.Equal("10.0.0.7", Clipboard.GetText());
                 Assert.Empty(Ui.Field<ComboBox>(fm, "cb_OFD").ContextMenuStrip.Items);

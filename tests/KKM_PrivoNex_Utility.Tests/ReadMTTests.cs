@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
+using Newtonsoft.Json.Linq;
 using Xunit;
 
 namespace KKM_PrivoNex_Utility.Tests
@@ -57,6 +58,62 @@ namespace KKM_PrivoNex_Utility.Tests
                     Assert.Equal("Готово", Ui.Field<Label>(fm, "LblProgress").Text);
                     Assert.Equal(375, new FileInfo(report).Length);
                     Assert.Equal(0u, BitConverter.ToUInt32(File.ReadAllBytes(report), 367));
+                }
+            }
+        }
+
+        /// <summary>
+        /// Данные ФН из stubs/kkm.json, изменённые change
+        /// </summary>
+        private static string Data(Action<JObject> change)
+        {
+            JObject data = JObject.Parse(File.ReadAllText(Stands.Root + "/stubs/kkm.json"));
+            change(data);
+            string path = Path.Combine(Path.GetTempPath(), "kkm-data-" + Guid.NewGuid() + ".json");
+            File.WriteAllText(path, data.ToString());
+            return path;
+        }
+
+        private static string Read(Fm_ReadMT fm)
+        {
+            Ui.Run(Ui.Field<Button>(fm, "BtnStartRead").PerformClick);
+            return Ui.Field<Label>(fm, "LblProgress").Text;
+        }
+
+        [Fact]
+        public void RegisterNotInAutonomousModeIsRefused()
+        {
+            // регистрация без тега 1002 (автономный режим)
+            using (var st = new Stands(Data(d => d["documents"][0]["tags"].First(t => (int)t[0] == 1002).Remove())))
+            {
+                Registered();
+                Properties.Settings.Default.LastMTReportName = Path.Combine(st.Dir, "mt.bin");
+                using (Fm_ReadMT fm = Ui.Show<Fm_ReadMT>())
+                    Assert.Equal("ККМ не находится в автономном режиме", Read(fm));
+            }
+        }
+
+        [Fact]
+        public void NoticesNotReadInFullStayInTheStorage()
+        {
+            // 101 - 65 байт, его последняя часть - 1 байт; 103 нет, и чтение на нём кончается
+            string data = Data(d => d["notices"] = new JArray(
+                JObject.Parse("{'number': 101, 'tags': [[2101, 's', '" + new string('7', 56) + "']]}"),
+                JObject.Parse("{'number': 102, 'tags': [[2108, 'u8', 0]]}"),
+                JObject.Parse("{'number': 104, 'tags': [[2108, 'u8', 1]]}")));
+            using (var st = new Stands(data))
+            {
+                Registered();
+                string report = Path.Combine(st.Dir, "mt.bin");
+                Properties.Settings.Default.LastMTReportName = report;
+                using (Fm_ReadMT fm = Ui.Show<Fm_ReadMT>())
+                {
+                    Assert.Equal("Готово", Read(fm));
+                    Assert.Equal(375 + 65 + 10, new FileInfo(report).Length);
+                    // 104 не считано и не удалено
+                    Assert.Equal("Готово", Read(fm));
+                    Assert.Equal(104u, BitConverter.ToUInt32(File.ReadAllBytes(report), 359));
+                    Assert.Equal(375 + 10, new FileInfo(report).Length);
                 }
             }
         }

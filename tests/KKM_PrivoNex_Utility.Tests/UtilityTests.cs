@@ -22,7 +22,9 @@ namespace KKM_PrivoNex_Utility.Tests
             row.CreateCell(1).SetCellValue(45.5);
             row.CreateCell(2).SetCellFormula("B2*2");
             row.CreateCell(3).SetCellValue(true);
-            sh.CreateRow(2).CreateCell(0).SetCellValue("Соль");
+            IRow last = sh.CreateRow(2);
+            last.CreateCell(0).SetCellValue("Соль");
+            last.CreateCell(2).SetCellErrorValue(FormulaError.DIV0.Code);
             var ms = new MemoryStream();
             wb.Write(ms);
             return new MemoryStream(ms.ToArray());
@@ -38,7 +40,7 @@ namespace KKM_PrivoNex_Utility.Tests
                 Assert.Equal(3, t.Count);
                 Assert.Equal(new object[] { "Товар", "Цена", "Сумма", "Акциз" }, ((ArrayList)t[0]).ToArray());
                 Assert.Equal(new object[] { "Хлеб", 45.5, 91.0, "1" }, ((ArrayList)t[1]).ToArray());
-                // пустые ячейки до ширины первой строки
+                // пустые ячейки до ширины первой строки; ячейка с ошибкой - пустая строка
                 Assert.Equal(new object[] { "Соль", "", "", "" }, ((ArrayList)t[2]).ToArray());
             }
         }
