@@ -63,7 +63,7 @@ namespace KKM_PrivoNex_Utility.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("<password>")]
         public string RegPassword {
             get {
                 return ((string)(this["RegPassword"]));
