@@ -209,7 +209,7 @@ namespace KKM_PrivoNex_Utility.Tests
             {
                 st.Start("python3", $"{Stands.Root}/stubs/regserver.py 18079 {Stands.Root}/stubs/regpost.json");
                 Properties.Settings.Default.RegInfoUrl = "http://127.0.0.1:18079/wp-json/wp/v2/posts/7079";
-                // учётные данные - из настроек, как в App.config программы
+                // учётные данные - из настроек; Mono мог сохранить их у тестового процесса пустыми
                 JObject post = JObject.Parse(File.ReadAllText(Stands.Root + "/stubs/regpost.json"));
                 Properties.Settings.Default.RegLogin = (string)post["user"];
                 Properties.Settings.Default.RegPassword = (string)post["password"];
