@@ -25,7 +25,7 @@ namespace KKM_PrivoNex_Utility
             this.MyContextMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.Cut = new System.Windows.Forms.ToolStripMenuItem();
             this.Copy = new System.Windows.Forms.ToolStripMenuItem();
-            this.Past = new System.Windows.Forms.ToolStripMenuItem();
+            this.Paste = new System.Windows.Forms.ToolStripMenuItem();
             this.ed_Place1 = new System.Windows.Forms.TextBox();
             this.ed_Adress6 = new System.Windows.Forms.TextBox();
             this.ed_Adress5 = new System.Windows.Forms.TextBox();
@@ -187,7 +187,7 @@ namespace KKM_PrivoNex_Utility
             this.MyContextMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.Cut,
             this.Copy,
-            this.Past});
+            this.Paste});
             this.MyContextMenu.Name = "ContextMenu";
             this.MyContextMenu.Size = new System.Drawing.Size(140, 70);
             // 
@@ -205,12 +205,12 @@ namespace KKM_PrivoNex_Utility
             this.Copy.Text = "Копировать";
             this.Copy.Click += new System.EventHandler(this.Copy_Click);
             // 
-            // Past
+            // Paste
             // 
-            this.Past.Name = "Past";
-            this.Past.Size = new System.Drawing.Size(139, 22);
-            this.Past.Text = "Вставить";
-            this.Past.Click += new System.EventHandler(this.Past_Click);
+            this.Paste.Name = "Paste";
+            this.Paste.Size = new System.Drawing.Size(139, 22);
+            this.Paste.Text = "Вставить";
+            this.Paste.Click += new System.EventHandler(this.Paste_Click);
             // 
             // ed_Place1
             // 
@@ -970,7 +970,7 @@ namespace KKM_PrivoNex_Utility
         private System.Windows.Forms.TextBox ed_Place2;
         private System.Windows.Forms.TextBox ed_Place1;
         private System.Windows.Forms.ContextMenuStrip MyContextMenu;
-        private System.Windows.Forms.ToolStripMenuItem Past;
+        private System.Windows.Forms.ToolStripMenuItem Paste;
         private System.Windows.Forms.ToolStripMenuItem Copy;
         private System.Windows.Forms.ToolStripMenuItem Cut;
         private System.Windows.Forms.ContextMenuStrip EmptyMenu;

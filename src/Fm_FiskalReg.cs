@@ -202,10 +202,10 @@ namespace KKM_PrivoNex_Utility
 
             if (e.KeyCode == Keys.V)
                 if (ModifierKeys == Keys.Control)
-                    ClipPast();
+                    ClipPaste();
         }
 
-        private void ClipPast()
+        private void ClipPaste()
         {
             // Spreading applies only when focus is on the first line of a block. TabIndex
             // identifies the focused box.
@@ -694,11 +694,11 @@ namespace KKM_PrivoNex_Utility
             this.ActiveControl.Text = string.Empty;
         }
 
-        private void Past_Click(object sender, EventArgs e)
+        private void Paste_Click(object sender, EventArgs e)
         {
             //Копируем данные из клипборда
             if (Clipboard.GetText().Length > 24)
-                ClipPast();
+                ClipPaste();
             else
                 this.ActiveControl.Text = Clipboard.GetText();
             this.SelectNextControl(this.ActiveControl, true, true, true, true);

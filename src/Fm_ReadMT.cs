@@ -135,13 +135,13 @@ namespace KKM_PrivoNex_Utility
 		{
 			byte[] data = new byte[1024 * 64];
 
-			bool demo = Program.spike;
+			bool crcWasOn = Program.pr_CRC;
 
 			try
 			{
-				// Program.spike is forced on for the exchange, and the finally block restores the
+				// Program.pr_CRC is forced on for the exchange, and the finally block restores the
 				// previous value on every exit path, including a return or an exception.
-				Program.spike = true;
+				Program.pr_CRC = true;
 
 				LblProgress.Text = "Поверка состояния ККМ...";
 				pb.Value = 0;
@@ -389,7 +389,7 @@ namespace KKM_PrivoNex_Utility
 			}
 			finally
 			{
-				Program.spike = demo;
+				Program.pr_CRC = crcWasOn;
 			}
 		}
 

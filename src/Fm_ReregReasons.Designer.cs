@@ -33,7 +33,7 @@ namespace KKM_PrivoNex_Utility
     {
       System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Fm_ReregReasons));
       this.bt_Close = new Button();
-      this.bt_AccessPointOK = new Button();
+      this.bt_Apply = new Button();
       dg = new System.Windows.Forms.DataGridView();
       colCheck = new System.Windows.Forms.DataGridViewCheckBoxColumn();
       colNumber = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -57,21 +57,21 @@ namespace KKM_PrivoNex_Utility
       this.bt_Close.UseVisualStyleBackColor = false;
       this.bt_Close.Click += new System.EventHandler(this.Bt_Close_Click);
       // 
-      // bt_AccessPointOK
+      // bt_Apply
       // 
-      this.bt_AccessPointOK.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-      this.bt_AccessPointOK.Font = new System.Drawing.Font("Tahoma", 10F, System.Drawing.FontStyle.Bold);
-      this.bt_AccessPointOK.ForeColor = System.Drawing.Color.Blue;
-      this.bt_AccessPointOK.Image = ((System.Drawing.Image)(resources.GetObject("bt_AccessPointOK.Image")));
-      this.bt_AccessPointOK.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
-      this.bt_AccessPointOK.Location = new System.Drawing.Point(349, 386);
-      this.bt_AccessPointOK.Name = "bt_AccessPointOK";
-      this.bt_AccessPointOK.Size = new System.Drawing.Size(121, 36);
-      this.bt_AccessPointOK.TabIndex = 24;
-      this.bt_AccessPointOK.Text = "Применить";
-      this.bt_AccessPointOK.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-      this.bt_AccessPointOK.UseVisualStyleBackColor = true;
-      this.bt_AccessPointOK.Click += new System.EventHandler(this.Bt_AccessPointOK_Click);
+      this.bt_Apply.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+      this.bt_Apply.Font = new System.Drawing.Font("Tahoma", 10F, System.Drawing.FontStyle.Bold);
+      this.bt_Apply.ForeColor = System.Drawing.Color.Blue;
+      this.bt_Apply.Image = ((System.Drawing.Image)(resources.GetObject("bt_Apply.Image")));
+      this.bt_Apply.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+      this.bt_Apply.Location = new System.Drawing.Point(349, 386);
+      this.bt_Apply.Name = "bt_Apply";
+      this.bt_Apply.Size = new System.Drawing.Size(121, 36);
+      this.bt_Apply.TabIndex = 24;
+      this.bt_Apply.Text = "Применить";
+      this.bt_Apply.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+      this.bt_Apply.UseVisualStyleBackColor = true;
+      this.bt_Apply.Click += new System.EventHandler(this.Bt_Apply_Click);
       // 
       // dg
       // 
@@ -124,7 +124,7 @@ namespace KKM_PrivoNex_Utility
       this.CancelButton = this.bt_Close;
       this.ClientSize = new System.Drawing.Size(606, 430);
       this.Controls.Add(this.dg);
-      this.Controls.Add(this.bt_AccessPointOK);
+      this.Controls.Add(this.bt_Apply);
       this.Controls.Add(this.bt_Close);
       this.ForeColor = System.Drawing.Color.Black;
       this.Name = "Fm_ReregReasons";
@@ -140,7 +140,7 @@ namespace KKM_PrivoNex_Utility
     }
     #endregion
     public Button bt_Close;
-    private Button bt_AccessPointOK;
+    private Button bt_Apply;
     private DataGridView dg;
     private DataGridViewCheckBoxColumn colCheck;
     private DataGridViewTextBoxColumn colNumber;

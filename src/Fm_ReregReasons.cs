@@ -76,7 +76,7 @@ namespace KKM_PrivoNex_Utility
       Close();
     }
 
-    void Bt_AccessPointOK_Click(object sender, EventArgs e)
+    void Bt_Apply_Click(object sender, EventArgs e)
     {
       uint reasons = 0;
 

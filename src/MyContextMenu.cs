@@ -24,7 +24,7 @@ namespace KKM_PrivoNex_Utility
             m_form = pForm;
             CMenu.Items.Add("Вырезать", null, Cut_Click);
             CMenu.Items.Add("Копировать", null, Copy_Click);
-            CMenu.Items.Add("Вставить", null, Past_Click);
+            CMenu.Items.Add("Вставить", null, Paste_Click);
         }
 
         private void Cut_Click(object sender, EventArgs e)
@@ -38,7 +38,7 @@ namespace KKM_PrivoNex_Utility
             if (m_form.ActiveControl.Text.Length > 0) Clipboard.SetText(m_form.ActiveControl.Text);
         }
 
-        private void Past_Click(object sender, EventArgs e)
+        private void Paste_Click(object sender, EventArgs e)
         {
             m_form.ActiveControl.Text = Clipboard.GetText();
         }

@@ -51,7 +51,7 @@ namespace KKM_PrivoNex_Utility
         /// <summary>
         /// Пока флаг установлен, каждый полученный ответ добавляется в текущую CRC
         /// </summary>
-        public static bool spike;
+        public static bool pr_CRC;
 
         /// <summary>
         /// Команда 31 передаёт данные ФН: ReadData - ответ ФН без заголовка кадра
@@ -119,7 +119,7 @@ namespace KKM_PrivoNex_Utility
                 // Ответ ККМ - заголовок и данные, ответ ФН - только данные
                 int from = cmd == FN_COMMAND ? HEADER_LEN : 0;
                 ReadData = answer.Skip(from).Take(answer.Length - 1 - from).ToArray();
-                if (spike)
+                if (pr_CRC)
                     Calculate(ReadData, ReadData.Length);
             }
         }

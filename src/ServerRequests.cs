@@ -77,7 +77,7 @@ namespace KKM_PrivoNex_Utility
 
         }
 
-        public void Autorization()
+        public void Authorization()
         {
             using (var myWebClient = new System.Net.WebClient()
             {

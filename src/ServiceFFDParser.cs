@@ -53,13 +53,13 @@ namespace KKM_PrivoNex_Utility
         /// Throws for more than 8 bytes, since the result must fit in a ulong. A length of 0
         /// returns 0. The caller must supply at least pLength bytes from pOffset.
         /// </summary>
-        private ulong BinaryToNumber(byte[] pData, int pOffset, int pLength, bool bLittleEndian)
+        private ulong BinaryToNumber(byte[] pData, int pOffset, int pLength, bool bBigEndian)
         {
             byte[] tmp = new byte[8];
             if(pLength>8) throw new EFFDParsingException("Длина числа переменной длины больше 8 байтов");
             // With the flag set, bytes are right-aligned in tmp, and the first byte becomes the
             // most significant. Bytes 01 02 give 0x0102 = 258.
-            if(bLittleEndian)
+            if(bBigEndian)
             {
                 int i;
                 for(i=0;i<8-pLength;i++) tmp[i] = 0;

@@ -127,13 +127,13 @@ namespace KKM_PrivoNex_Utility.Tests
             using (var rr = Ui.Show<Fm_ReregReasons>())
             {
                 DataGridView dg = Ui.Field<DataGridView>(rr, "dg");
-                Ui.Run(Ui.Field<Button>(rr, "bt_AccessPointOK").PerformClick);
+                Ui.Run(Ui.Field<Button>(rr, "bt_Apply").PerformClick);
                 Assert.Equal(new[] { "Не указано ни одной причины перерегистрации" }, Ui.Messages);
 
                 foreach (DataGridViewRow row in dg.Rows)
                     if ((string)row.Cells[1].Value == "1" || (string)row.Cells[1].Value == "21" || (string)row.Cells[1].Value == "31")
                         row.Cells[0].Value = true;
-                Ui.Run(Ui.Field<Button>(rr, "bt_AccessPointOK").PerformClick);
+                Ui.Run(Ui.Field<Button>(rr, "bt_Apply").PerformClick);
                 Assert.Equal(new[] { "Выполнено." }, Ui.Messages);
             }
             Assert.Equal(new[] { 0x02, 0, 0x20, 0x80 }, new[] { Program.PP_BYTE_RESULT1, Program.PP_BYTE_RESULT2, Program.PP_BYTE_RESULT3, Program.PP_BYTE_RESULT4 });
@@ -188,7 +188,7 @@ namespace KKM_PrivoNex_Utility.Tests
                 string text = "г. Санкт-Петербург, Невский проспект, дом 28, литера А";
                 Clipboard.SetText(text);
                 fm.ActiveControl = Box(fm, "ed_Adress1");
-                Ui.Run(Ui.Field<ToolStripMenuItem>(fm, "Past").PerformClick);
+                Ui.Run(Ui.Field<ToolStripMenuItem>(fm, "Paste").PerformClick);
                 Assert.Equal(text.Substring(0, 24), Box(fm, "ed_Adress1").Text);
                 Assert.Equal(text.Substring(24, 24), Box(fm, "ed_Adress2").Text);
                 Assert.Equal(text.Substring(48), Box(fm, "ed_Adress3").Text);
@@ -232,7 +232,7 @@ namespace KKM_PrivoNex_Utility.Tests
                     Assert.True(Check(fm, "cb_TMT").Checked);
                     Assert.Equal(3, Program.SN_BYTE_RESULT);
 
-                    new ServerRequests(fm).Autorization();
+                    new ServerRequests(fm).Authorization();
                 }
                 Properties.Settings.Default.RegPassword = "wrong";
                 using (Fm_FiskalReg fm = Open())

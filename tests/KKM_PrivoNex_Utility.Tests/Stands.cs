@@ -35,7 +35,7 @@ namespace KKM_PrivoNex_Utility.Tests
                 Start("python3", $"{Root}/stubs/kkm.py {device} {dataFile ?? Root + "/stubs/kkm.json"} {ReceiptsFile}");
             Properties.Settings.Default.PortName = program;
             Properties.Settings.Default.Timeout = 3000;
-            Program.spike = false;
+            Program.pr_CRC = false;
         }
 
         public void Start(string file, string args)
