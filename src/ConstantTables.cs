@@ -258,18 +258,18 @@ namespace KKM_PrivoNex_Utility
                 }
 
             // если найдены не все колонки
-            string samemess = "";
+            string missingColumns = "";
             foreach (int i in notindex)
-                samemess += (samemess.Length == 0 ? "" : "\r\n") + dt.Columns[i];
-            if (samemess.Length > 0)
+                missingColumns += (missingColumns.Length == 0 ? "" : "\r\n") + dt.Columns[i];
+            if (missingColumns.Length > 0)
             {
                 if ((DataArray[0] as ArrayList).Count < 7)
                 {
                     MessageBox.Show(Application.OpenForms[0], "В загружаемом файле должно быть не менее 7 обязательных столбцов", "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
-                samemess = "В загружаемом файле отсутствуют обязательные столбцы:\r\n" + samemess;
-                if (MessageBox.Show(Application.OpenForms[0], samemess + "\r\nПродолжить?", "Внимание", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) != DialogResult.Yes)
+                missingColumns = "В загружаемом файле отсутствуют обязательные столбцы:\r\n" + missingColumns;
+                if (MessageBox.Show(Application.OpenForms[0], missingColumns + "\r\nПродолжить?", "Внимание", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) != DialogResult.Yes)
                     return;
             }
 

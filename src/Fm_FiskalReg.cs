@@ -14,7 +14,7 @@ namespace KKM_PrivoNex_Utility
         /// One instance lives as long as this form. A modal form is hidden, not disposed, when
         /// closed, so the reasons chosen survive reopening the dialog.
         /// </summary>
-        private readonly Fm_ReregReasons RRR = new Fm_ReregReasons();
+        private readonly Fm_ReregReasons reregReasons = new Fm_ReregReasons();
 
         private bool pr_RNM = false;
         private bool pr_INN = false;
@@ -80,13 +80,13 @@ namespace KKM_PrivoNex_Utility
 
         private void Bt_NalogSystem_Click_1(object sender, EventArgs e)
         {
-            using (Fm_NlgTypes NT = new Fm_NlgTypes())
-                NT.ShowDialog(this);
+            using (Fm_NlgTypes nlgTypes = new Fm_NlgTypes())
+                nlgTypes.ShowDialog(this);
         }
 
         private void ReRegReasons_Click(object sender, EventArgs e)
         {
-            RRR.ShowDialog(this);
+            reregReasons.ShowDialog(this);
         }
 
         private void BytesRecord()
@@ -675,14 +675,14 @@ namespace KKM_PrivoNex_Utility
             Program.TextBuf = "";
             // Walks only two levels: the group boxes in panel1 and their direct children. Controls
             // nested deeper, such as those inside panel4, are not reset.
-            foreach (Control CtR in panel1.Controls)
+            foreach (Control parent in panel1.Controls)
             {
-                foreach (Control Ctr in CtR.Controls)
+                foreach (Control child in parent.Controls)
                 {
-                    if (Ctr as TextBox != null) ((TextBox)Ctr).Text = "";
-                    if (Ctr as CheckBox != null) ((CheckBox)Ctr).Checked = false;
+                    if (child as TextBox != null) ((TextBox)child).Text = "";
+                    if (child as CheckBox != null) ((CheckBox)child).Checked = false;
                 }
-                if (CtR as ComboBox != null) ((ComboBox)CtR).SelectedIndex = -1;
+                if (parent as ComboBox != null) ((ComboBox)parent).SelectedIndex = -1;
             }
         }
 

@@ -325,7 +325,7 @@ namespace KKM_PrivoNex_Utility
             this.ed_Balance.Name = "ed_Balance";
             this.ed_Balance.Size = new System.Drawing.Size(69, 24);
             this.ed_Balance.TabIndex = 3;
-            this.ed_Balance.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Ed_T1_KeyPress);
+            this.ed_Balance.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Ed_Digits_KeyPress);
             // 
             // label8
             // 
@@ -630,7 +630,7 @@ namespace KKM_PrivoNex_Utility
             this.ed_OFD_INN.Name = "ed_OFD_INN";
             this.ed_OFD_INN.Size = new System.Drawing.Size(126, 24);
             this.ed_OFD_INN.TabIndex = 3;
-            this.ed_OFD_INN.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Ed_T1_KeyPress);
+            this.ed_OFD_INN.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Ed_Digits_KeyPress);
             // 
             // label9
             // 
@@ -713,7 +713,7 @@ namespace KKM_PrivoNex_Utility
             this.ed_OFDPort.Name = "ed_OFDPort";
             this.ed_OFDPort.Size = new System.Drawing.Size(126, 24);
             this.ed_OFDPort.TabIndex = 7;
-            this.ed_OFDPort.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Ed_T1_KeyPress);
+            this.ed_OFDPort.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Ed_Digits_KeyPress);
             // 
             // ed_EServerIP
             // 

@@ -25,18 +25,18 @@ namespace KKM_PrivoNex_Utility
         {
             InitializeComponent();
 
-            MyContextMenu CM = new MyContextMenu(this);
+            MyContextMenu menu = new MyContextMenu(this);
             foreach (TabPage p in this.tabControl1.TabPages)
             {
                 // Only text boxes placed directly on a tab page get the shared menu.
                 foreach (TextBox c in p.Controls.OfType<TextBox>())
                 {
-                    c.ContextMenuStrip = CM.CMenu;
+                    c.ContextMenuStrip = menu.CMenu;
                 }
             }
 
             // The combo box gets the empty menu rather than the shared one.
-            cb_OFD.ContextMenuStrip = CM.EmptyContextMenu;
+            cb_OFD.ContextMenuStrip = menu.EmptyContextMenu;
         }
 
         /// <summary>
@@ -279,7 +279,7 @@ namespace KKM_PrivoNex_Utility
             }
         }
 
-        private void Ed_T1_KeyPress(object sender, KeyPressEventArgs e)
+        private void Ed_Digits_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Only digits and backspace (0x08) are accepted. This handler is shared by the
             // balance, INN and port boxes.

@@ -145,26 +145,26 @@ namespace KKM_PrivoNex_Utility
         {
             ArrayList Arr = new ArrayList();
             StreamReader tr = new StreamReader(myStr, System.Text.Encoding.Default);   //кодировка окна
-            string[] CuteKIT = tr.ReadToEnd().Split(new char[] { '\n' });    //'бьем' строки по разделителю (в нашем случае\n)
+            string[] lines = tr.ReadToEnd().Split(new char[] { '\n' });    //'бьем' строки по разделителю (в нашем случае\n)
             tr.Close();
-            ArrayList CuteKIT2 = new ArrayList();
-            int contStr = CuteKIT.Length;//Колличество строчек
+            ArrayList nonEmptyLines = new ArrayList();
+            int contStr = lines.Length;//Колличество строчек
             for (int i = 0; i < contStr; i++)
             {
-                if (CuteKIT[i].ToString().Replace("\r", "") != "")
+                if (lines[i].Replace("\r", "") != "")
                 {
-                    CuteKIT2.Add(CuteKIT[i].ToString().Replace("\r", ""));
+                    nonEmptyLines.Add(lines[i].Replace("\r", ""));
                 }
             }
-            contStr = CuteKIT2.Count;//Колличество строчек
-            string[] KitTov;
+            contStr = nonEmptyLines.Count;//Колличество строчек
+            string[] fields;
             for (int i = 0; i < contStr; i++)
             {
-                KitTov = CuteKIT2[i].ToString().Split(';');
+                fields = nonEmptyLines[i].ToString().Split(';');
                 Arr.Add(new ArrayList());
-                for (int j = 0; j < KitTov.Length; j++)
+                for (int j = 0; j < fields.Length; j++)
                 {
-                    (Arr[i] as ArrayList).Add(KitTov[j].Replace("\n", ""));
+                    (Arr[i] as ArrayList).Add(fields[j].Replace("\n", ""));
                 }
 
             }
