@@ -74,8 +74,8 @@ namespace KKM_PrivoNex_Utility
             // Disables the form and its direct children. Nested controls follow their parents'
             // Enabled state.
             this.Enabled = on_off;
-            foreach (object o in this.Controls)
-                ((Control)o).Enabled = on_off;
+            foreach (Control c in this.Controls)
+                c.Enabled = on_off;
         }
 
         private void Bt_NalogSystem_Click_1(object sender, EventArgs e)
@@ -541,8 +541,7 @@ namespace KKM_PrivoNex_Utility
         {
             if (SaveFileRegistration.ShowDialog(this) == DialogResult.OK)
             {
-                Stream ds;
-                using (ds = SaveFileRegistration.OpenFile()) // Open the selected file to write.
+                using (Stream ds = SaveFileRegistration.OpenFile()) // Open the selected file to write.
                 {
 
                     if (ds != null)

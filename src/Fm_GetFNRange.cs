@@ -42,17 +42,16 @@ namespace KKM_PrivoNex_Utility
 		}
 		void Number_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
-			char KeyChar = e.KeyChar;
 			// Code 8 is Backspace. Only digits and Backspace get through, so a minus sign or
 			// separator cannot be typed, though pasted text can still get in.
-			if ((KeyChar != 8) && (!char.IsDigit(KeyChar)))
+			if ((e.KeyChar != 8) && (!char.IsDigit(e.KeyChar)))
 				e.Handled = true;
 		}
 		private void TxtStartNumber_Validating(object sender, System.ComponentModel.CancelEventArgs e)
 		{
 			// A uint parse rejects empty text and values above 4294967295, so focus stays in the
 			// box until the number is valid.
-			e.Cancel = (!uint.TryParse(((TextBox)sender).Text, out UInt32 result));
+			e.Cancel = (!uint.TryParse(((TextBox)sender).Text, out _));
 		}
 		private void TxtSavePath_Validating(object sender, System.ComponentModel.CancelEventArgs e)
 		{
@@ -92,7 +91,7 @@ namespace KKM_PrivoNex_Utility
             CmbFormat.SelectedIndex = Properties.Settings.Default.LastExportFormat;
             // определим номер ФН
             byte[] bytToSend = new byte[1];
-            bytToSend[0] = (byte)0x30;
+            bytToSend[0] = 0x30;
             try
             {
                 Program.SendCommand((byte)Program.CommMode.NEED_RESPONSE,
@@ -303,9 +302,9 @@ namespace KKM_PrivoNex_Utility
 				tslProgress.Text = "Начало считывания...";
                 bytToSend[0] = (byte)'D';
 
-                bytToSend[1] = (byte)0xFF;
-                bytToSend[2] = (byte)0xFF;
-                bytToSend[3] = (byte)0xFF;
+                bytToSend[1] = 0xFF;
+                bytToSend[2] = 0xFF;
+                bytToSend[3] = 0xFF;
                 Program.SendCommand((byte)Program.CommMode.OPEN_PORT, 31, 0, bytToSend, Properties.Settings.Default.Timeout,0);
 				int k;
 				if (!Program.pr_Error && (Program.ReadData.Length>=1))
@@ -451,7 +450,7 @@ namespace KKM_PrivoNex_Utility
 		}
         private Dictionary<UInt16, string> FelixDataBlockToDict(byte[] blk, int start = 4)
         {
-            Dictionary<UInt16, string> d = new Dictionary<ushort, string> { };
+            Dictionary<UInt16, string> d = new Dictionary<ushort, string>();
             // Each entry is a 2-byte little-endian tag, then a 2-byte little-endian length, then
             // the value. Tag 0 ends the block early.
             int i = start; // смещение на данные (у документа - после его заголовка, у STLV - с начала)
@@ -497,15 +496,13 @@ namespace KKM_PrivoNex_Utility
         {
             
             var file_name = txtSavePath.Text;
-            var new_file_name = "";
             var extension_pointer = file_name.LastIndexOf('.');
 
             // The extension is swapped only when a dot appears after the first character. A name
             // without one is left as it is.
             if (extension_pointer > 0)
             {
-                new_file_name = file_name.Substring(0, extension_pointer) + "." + exts[CmbFormat.SelectedIndex];
-                txtSavePath.Text = new_file_name;
+                txtSavePath.Text = file_name.Substring(0, extension_pointer) + "." + exts[CmbFormat.SelectedIndex];
             }
             // The CSV parameters apply only to format index 1.
             GrpCSVParams.Enabled = CmbFormat.SelectedIndex == 1;

@@ -307,9 +307,9 @@ namespace KKM_PrivoNex_Utility
                         t.Clear();
                 }
             }
-            else if (!fOpened)
+            else
             {
-                MessageBox.Show(this, $"Не найден файл со списком серверов ОФД (OFD_List_Default.ini)", "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(this, "Не найден файл со списком серверов ОФД (OFD_List_Default.ini)", "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
 
             // Mi_Save_Click writes the edited fields back to the entry at this index.

@@ -177,7 +177,7 @@ namespace KKM_PrivoNex_Utility
 				}
 				// Byte 39 of the answer is the register's work mode, and bit 1 of it is the
 				// autonomous mode. An answer without it means no registration to read it from.
-				else if (Program.ReadData.Length < 40 || (Program.ReadData[39] & (byte)2) == 0)
+				else if (Program.ReadData.Length < 40 || (Program.ReadData[39] & 2) == 0)
 				{
 					LblProgress.Text = "ККМ не находится в автономном режиме";
 					return;
@@ -220,7 +220,7 @@ namespace KKM_PrivoNex_Utility
 					// The name is padded with 66 spaces and cut to exactly 66 bytes; a UTF-8
 					// Cyrillic character takes two bytes, so a long name can be cut mid-character.
 					Array.Copy(Encoding.UTF8.GetBytes(TxtFileName.Text + new String(' ', 66)), data, 66);
-					for (uint i = 66; i < 322; i++) data[i] = ((byte)0x20);
+					for (uint i = 66; i < 322; i++) data[i] = 0x20;
 					Array.Copy(Encoding.UTF8.GetBytes(TxtProgramName.Text + new String(' ', 256)), 0, data, 66, 256);
 					// Padding with '0' and copying a fixed count keeps each field at a fixed
 					// width: the register number fills bytes 322..341 and the storage number fills

@@ -88,7 +88,7 @@ namespace KKM_PrivoNex_Utility
                 }
             })
             {
-                var responseString = myWebClient.DownloadString(regInfo);
+                myWebClient.DownloadString(regInfo);
             }
         }
 

@@ -122,7 +122,7 @@ namespace KKM_PrivoNex_Utility
                 {
                     double res;
                     int decpos = val[ofs];
-                    res = (double)BinaryToNumber(val, ofs+1, len-1, false);
+                    res = BinaryToNumber(val, ofs+1, len-1, false);
                     int n = decpos;
                     while(n>0)
                     {
