@@ -171,21 +171,21 @@ namespace KKM_PrivoNex_Utility
 
         private void LongTextChanged(object sender, EventArgs e)
         {
-            // TabIndex 66, 72 and 74 are the last lines of the user-name, address and place
+            // ed_UserName6, ed_Adress6 and ed_Place2 are the last lines of the user-name, address and place
             // blocks. Auto-advance stops there so a full last line does not jump to the next
             // block.
             // Only a line being typed in moves on; lines filled by paste or load do not.
             if ((sender as TextBox).Text.Length == (sender as TextBox).MaxLength && (sender as TextBox).Focused)
-                if ((sender as TextBox).TabIndex != 66 && (sender as TextBox).TabIndex != 72 && (sender as TextBox).TabIndex != 74)
+                if ((sender as TextBox).TabIndex != ed_UserName6.TabIndex && (sender as TextBox).TabIndex != ed_Adress6.TabIndex && (sender as TextBox).TabIndex != ed_Place2.TabIndex)
                     SendKeys.Send("{TAB}");
         }
 
         private void LongText_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Backspace in an empty line moves focus back one line. It stays put on the first
-            // lines of the blocks (TabIndex 61, 67, 73).
+            // lines of the blocks (ed_UserName1, ed_Adress1, ed_Place1).
             if (e.KeyChar == 8)
-                if ((sender as TextBox).TabIndex != 61 && (sender as TextBox).TabIndex != 67 && (sender as TextBox).TabIndex != 73)
+                if ((sender as TextBox).TabIndex != ed_UserName1.TabIndex && (sender as TextBox).TabIndex != ed_Adress1.TabIndex && (sender as TextBox).TabIndex != ed_Place1.TabIndex)
                     if ((sender as TextBox).Text.Length == 0)
                         this.groupBox2.SelectNextControl(this.ActiveControl, false, true, true, false);
         }
@@ -193,11 +193,11 @@ namespace KKM_PrivoNex_Utility
         private void LongText_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Down)
-                if ((sender as TextBox).TabIndex != 66 && (sender as TextBox).TabIndex != 72 && (sender as TextBox).TabIndex != 74)
+                if ((sender as TextBox).TabIndex != ed_UserName6.TabIndex && (sender as TextBox).TabIndex != ed_Adress6.TabIndex && (sender as TextBox).TabIndex != ed_Place2.TabIndex)
                     SendKeys.Send("{TAB}");
 
             if (e.KeyCode == Keys.Up)
-                if ((sender as TextBox).TabIndex != 61 && (sender as TextBox).TabIndex != 67 && (sender as TextBox).TabIndex != 73)
+                if ((sender as TextBox).TabIndex != ed_UserName1.TabIndex && (sender as TextBox).TabIndex != ed_Adress1.TabIndex && (sender as TextBox).TabIndex != ed_Place1.TabIndex)
                     this.groupBox2.SelectNextControl(this.ActiveControl, false, true, true, false);
 
             if (e.KeyCode == Keys.V)

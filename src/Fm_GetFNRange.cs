@@ -95,7 +95,7 @@ namespace KKM_PrivoNex_Utility
             try
             {
                 Program.SendCommand((byte)Program.CommMode.NEED_RESPONSE,
-                                31, 0, bytToSend, Properties.Settings.Default.Timeout, 0x10);
+                                Program.FN_COMMAND, 0, bytToSend, Properties.Settings.Default.Timeout, 0x10);
             }
             catch (EKKMException exc)
             {
@@ -305,7 +305,7 @@ namespace KKM_PrivoNex_Utility
                 bytToSend[1] = 0xFF;
                 bytToSend[2] = 0xFF;
                 bytToSend[3] = 0xFF;
-                Program.SendCommand((byte)Program.CommMode.OPEN_PORT, 31, 0, bytToSend, Properties.Settings.Default.Timeout,0);
+                Program.SendCommand((byte)Program.CommMode.OPEN_PORT, Program.FN_COMMAND, 0, bytToSend, Properties.Settings.Default.Timeout,0);
 				int k;
 				if (!Program.pr_Error && (Program.ReadData.Length>=1))
 				{
@@ -314,7 +314,7 @@ namespace KKM_PrivoNex_Utility
 					do
 					{
 						bytToSend[0] = (byte)'G';
-						Program.SendCommand((byte)Program.CommMode.NEED_RESPONSE, 31, 0,
+						Program.SendCommand((byte)Program.CommMode.NEED_RESPONSE, Program.FN_COMMAND, 0,
 							bytToSend, Properties.Settings.Default.Timeout, 0);
 						if (Program.pr_Error) break;
 						Array.Copy(Program.ReadData, 0, buffer, k, Program.ReadData.Length);
@@ -350,7 +350,7 @@ namespace KKM_PrivoNex_Utility
 					bytToSend[3] = Convert.ToByte((i >> 16) & 0xFF);
 					bytToSend[4] = Convert.ToByte((i >> 24) & 0xFF);
 					Program.SendCommand((byte)Program.CommMode.OPEN_PORT |
-							(byte)Program.CommMode.NEED_RESPONSE, 31, 0, bytToSend,
+							(byte)Program.CommMode.NEED_RESPONSE, Program.FN_COMMAND, 0, bytToSend,
 							Properties.Settings.Default.Timeout, 0);
 					if (Program.pr_Error)
 						throw new Exception("Ошибка считывания данных");
@@ -364,7 +364,7 @@ namespace KKM_PrivoNex_Utility
 					do
 					{
 						bytToSend[0] = (byte)'F';
-						Program.SendCommand((byte)Program.CommMode.NEED_RESPONSE, 31, 0, bytToSend,
+						Program.SendCommand((byte)Program.CommMode.NEED_RESPONSE, Program.FN_COMMAND, 0, bytToSend,
 							Properties.Settings.Default.Timeout, 0);
 						if (Program.pr_Error) throw new Exception("Ошибка считывания документа");
 						// Each data packet starts with a status byte that is not part of the

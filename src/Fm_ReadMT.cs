@@ -101,7 +101,7 @@ namespace KKM_PrivoNex_Utility
 					data[4] = (byte)((l >> 8) & 0xFF);
 					Array.Copy(receipts, offset, data, 5, l);
 
-					Program.SendCommand((byte)(5 + l), 31, 0, data, Properties.Settings.Default.Timeout, 1);
+					Program.SendCommand((byte)(5 + l), Program.FN_COMMAND, 0, data, Properties.Settings.Default.Timeout, 1);
 
 					if (Program.pr_Error || Program.ReadData[0] != 0)
 					{
@@ -152,7 +152,7 @@ namespace KKM_PrivoNex_Utility
 				// Запрос состояния ККМ
 				data[0] = 0x32;
 
-				Program.SendCommand(1, 31, 0, data, Properties.Settings.Default.Timeout, 5);
+				Program.SendCommand(1, Program.FN_COMMAND, 0, data, Properties.Settings.Default.Timeout, 5);
 
 				if (Program.pr_Error)
 				{
@@ -168,7 +168,7 @@ namespace KKM_PrivoNex_Utility
 				// Запрос регистрационных полей ККМ
 				data[0] = 0x43;
 				data[1] = Program.ReadData[5];
-				Program.SendCommand(2, 31, 0, data, Properties.Settings.Default.Timeout, 0);
+				Program.SendCommand(2, Program.FN_COMMAND, 0, data, Properties.Settings.Default.Timeout, 0);
 
 				if (Program.pr_Error)
 				{
@@ -187,7 +187,7 @@ namespace KKM_PrivoNex_Utility
 				LblProgress.Text = "Запрос диапазона МТ...";
 				data[0] = 0xd3;
 				data[1] = 1;
-				Program.SendCommand(2, 31, 0, data, Properties.Settings.Default.Timeout, 0);
+				Program.SendCommand(2, Program.FN_COMMAND, 0, data, Properties.Settings.Default.Timeout, 0);
 				if (Program.pr_Error)
 				{
 					LblProgress.Text = Program.FNErrorString(Program.ReadData[0]);
@@ -263,7 +263,7 @@ namespace KKM_PrivoNex_Utility
 						// when the read sequence starts over.
 						data[1] = (byte)(fd == fd_no ? 0 : 1);
 
-						Program.SendCommand(2, 31, 0, data, Properties.Settings.Default.Timeout, 1);
+						Program.SendCommand(2, Program.FN_COMMAND, 0, data, Properties.Settings.Default.Timeout, 1);
 
 						if (Program.pr_Error)
 						{
@@ -298,7 +298,7 @@ namespace KKM_PrivoNex_Utility
 							data[3] = (byte)(l & 0xFF);
 							data[4] = (byte)((l >> 8) & 0xFF);
 
-							Program.SendCommand(5, 31, 0, data, Properties.Settings.Default.Timeout, (uint)l);
+							Program.SendCommand(5, Program.FN_COMMAND, 0, data, Properties.Settings.Default.Timeout, (uint)l);
 
 							if (Program.pr_Error)
 							{
@@ -366,7 +366,7 @@ namespace KKM_PrivoNex_Utility
 						data[6] = (byte)(sizes[fd - fd_no] & 0xFF);
 						data[7] = (byte)((sizes[fd - fd_no] >> 8) & 0xFF);
 
-						Program.SendCommand(8, 31, 0, data, Properties.Settings.Default.Timeout, 0);
+						Program.SendCommand(8, Program.FN_COMMAND, 0, data, Properties.Settings.Default.Timeout, 0);
 
 						if (Program.ReadData.Length != 0 && Program.ReadData[0] != 0)
 						{

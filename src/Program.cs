@@ -56,7 +56,7 @@ namespace KKM_PrivoNex_Utility
         /// <summary>
         /// Команда 31 передаёт данные ФН: ReadData - ответ ФН без заголовка кадра
         /// </summary>
-        private const byte FN_COMMAND = 31;
+        public const byte FN_COMMAND = 31;
         private const byte STX = 0x02;
         private const int HEADER_LEN = 7;
 
