@@ -730,7 +730,7 @@ namespace KKM_PrivoNex_Utility
             this.bt_NalogSystem.TabIndex = 1;
             this.bt_NalogSystem.Text = "Выбрать";
             this.bt_NalogSystem.UseVisualStyleBackColor = true;
-            this.bt_NalogSystem.Click += new System.EventHandler(this.Bt_NalogSystem_Click_1);
+            this.bt_NalogSystem.Click += new System.EventHandler(this.Bt_NalogSystem_Click);
             // 
             // label6
             // 

@@ -78,7 +78,7 @@ namespace KKM_PrivoNex_Utility
                 c.Enabled = on_off;
         }
 
-        private void Bt_NalogSystem_Click_1(object sender, EventArgs e)
+        private void Bt_NalogSystem_Click(object sender, EventArgs e)
         {
             using (Fm_NlgTypes nlgTypes = new Fm_NlgTypes())
                 nlgTypes.ShowDialog(this);
