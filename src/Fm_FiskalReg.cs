@@ -171,9 +171,9 @@ namespace KKM_PrivoNex_Utility
 
         private void LongTextChanged(object sender, EventArgs e)
         {
-            // ed_UserName6, ed_Adress6 and ed_Place2 are the last lines of the user-name, address and place
-            // blocks. Auto-advance stops there so a full last line does not jump to the next
-            // block.
+            // ed_UserName6, ed_Adress6 and ed_Place2 are the last lines of the user-name, address
+            // and place blocks. Auto-advance stops there so a full last line does not jump to the
+            // next block.
             // Only a line being typed in moves on; lines filled by paste or load do not.
             if ((sender as TextBox).Text.Length == (sender as TextBox).MaxLength && (sender as TextBox).Focused)
                 if ((sender as TextBox).TabIndex != ed_UserName6.TabIndex && (sender as TextBox).TabIndex != ed_Adress6.TabIndex && (sender as TextBox).TabIndex != ed_Place2.TabIndex)
